@@ -1,0 +1,661 @@
+using ANPRManagerSDKLib;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace Example3
+{
+    [DesignerGenerated]
+    public class EmailTemplatesForm : Form
+    {
+        private ComboBox _comboBox1;
+        private Label _label6;
+        private TextBox _textBox4;
+        private Label _label5;
+        private TextBox _textBox3;
+        private Label _label4;
+        private TextBox _textBox2;
+        private Label _label3;
+        private Button _button3;
+        private Button _button2;
+        private Button _button1;
+        private TextBox _textBox1;
+        private Label _label2;
+        private ListBox _listBox1;
+        private Label _label1;
+
+        [DebuggerNonUserCode]
+        protected override void Dispose(bool disposing)
+        {
+            try
+            {
+                if (disposing && components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            finally
+            {
+                base.Dispose(disposing);
+            }
+        }
+        [DebuggerStepThrough]
+        private void InitializeComponent()
+        {
+            comboBox1 = new ComboBox();
+            label6 = new Label();
+            textBox4 = new TextBox();
+            label5 = new Label();
+            textBox3 = new TextBox();
+            label4 = new Label();
+            textBox2 = new TextBox();
+            label3 = new Label();
+            button3 = new Button();
+            button2 = new Button();
+            button1 = new Button();
+            textBox1 = new TextBox();
+            label2 = new Label();
+            listBox1 = new ListBox();
+            label1 = new Label();
+            SuspendLayout();
+            comboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
+            comboBox1.FormattingEnabled = true;
+            ComboBox.ObjectCollection items = comboBox1.Items;
+            object[] items2 = new object[] { "[NUMBER]", "[DATE]", "[TIME]", "[STATION]", "[OWNER_FIRSTNAME]", "[OWNER_LASTNAME]" };
+            items.AddRange(items2);
+            ComboBox comboBox2 = comboBox1;
+            Point location = new Point(563, 133);
+            comboBox2.Location = location;
+            comboBox1.Name = "comboBox1";
+            ComboBox comboBox3 = comboBox1;
+            Size size = new Size(121, 21);
+            comboBox3.Size = size;
+            comboBox1.TabIndex = 11;
+            label6.AutoSize = true;
+            Label label11 = label6;
+            location = new Point(560, 104);
+            label11.Location = location;
+            label6.Name = "label6";
+            Label label12 = label6;
+            size = new Size(73, 13);
+            label12.Size = size;
+            label6.TabIndex = 10;
+            label6.Text = "Insert macros:";
+            TextBox textBox = textBox4;
+            location = new Point(262, 101);
+            textBox.Location = location;
+            textBox4.Multiline = true;
+            textBox4.Name = "textBox4";
+            TextBox textBox22 = textBox4;
+            size = new Size(292, 150);
+            textBox22.Size = size;
+            textBox4.TabIndex = 9;
+            label5.AutoSize = true;
+            Label label = label5;
+            location = new Point(173, 104);
+            label.Location = location;
+            label5.Name = "label5";
+            Label label24 = label5;
+            size = new Size(34, 13);
+            label24.Size = size;
+            label5.TabIndex = 8;
+            label5.Text = "Body:";
+            TextBox textBox23 = textBox3;
+            location = new Point(262, 75);
+            textBox23.Location = location;
+            textBox3.Name = "textBox3";
+            TextBox textBox24 = textBox3;
+            size = new Size(143, 20);
+            textBox24.Size = size;
+            textBox3.TabIndex = 7;
+            label4.AutoSize = true;
+            Label label25 = label4;
+            location = new Point(173, 78);
+            label25.Location = location;
+            label4.Name = "label4";
+            Label label26 = label4;
+            size = new Size(46, 13);
+            label26.Size = size;
+            label4.TabIndex = 6;
+            label4.Text = "Subject:";
+            TextBox textBox25 = textBox2;
+            location = new Point(262, 49);
+            textBox25.Location = location;
+            textBox2.Name = "textBox2";
+            TextBox textBox26 = textBox2;
+            size = new Size(143, 20);
+            textBox26.Size = size;
+            textBox2.TabIndex = 5;
+            label3.AutoSize = true;
+            Label label27 = label3;
+            location = new Point(173, 52);
+            label27.Location = location;
+            label3.Name = "label3";
+            Label label28 = label3;
+            size = new Size(88, 13);
+            label28.Size = size;
+            label3.TabIndex = 4;
+            label3.Text = "To email(default):";
+            button3.DialogResult = DialogResult.Cancel;
+            Button button = button3;
+            location = new Point(609, 257);
+            button.Location = location;
+            button3.Name = "button3";
+            Button button9 = button3;
+            size = new Size(75, 23);
+            button9.Size = size;
+            button3.TabIndex = 14;
+            button3.Text = "Close";
+            button3.UseVisualStyleBackColor = true;
+            Button button12 = button2;
+            location = new Point(93, 257);
+            button12.Location = location;
+            button2.Name = "button2";
+            Button button10 = button2;
+            size = new Size(75, 23);
+            button10.Size = size;
+            button2.TabIndex = 13;
+            button2.Text = "Remove";
+            button2.UseVisualStyleBackColor = true;
+            Button button4 = button1;
+            location = new Point(12, 257);
+            button4.Location = location;
+            button1.Name = "button1";
+            Button button11 = button1;
+            size = new Size(75, 23);
+            button11.Size = size;
+            button1.TabIndex = 12;
+            button1.Text = "Add new";
+            button1.UseVisualStyleBackColor = true;
+            TextBox textBox27 = textBox1;
+            location = new Point(262, 23);
+            textBox27.Location = location;
+            textBox1.Name = "textBox1";
+            TextBox textBox28 = textBox1;
+            size = new Size(143, 20);
+            textBox28.Size = size;
+            textBox1.TabIndex = 3;
+            label2.AutoSize = true;
+            Label label7 = label2;
+            location = new Point(173, 26);
+            label7.Location = location;
+            label2.Name = "label2";
+            Label label8 = label2;
+            size = new Size(83, 13);
+            label8.Size = size;
+            label2.TabIndex = 2;
+            label2.Text = "Template name:";
+            listBox1.FormattingEnabled = true;
+            ListBox listBox = listBox1;
+            location = new Point(12, 26);
+            listBox.Location = location;
+            listBox1.Name = "listBox1";
+            ListBox listBox2 = listBox1;
+            size = new Size(155, 225);
+            listBox2.Size = size;
+            listBox1.TabIndex = 1;
+            label1.AutoSize = true;
+            Label label9 = label1;
+            location = new Point(12, 10);
+            label9.Location = location;
+            label1.Name = "label1";
+            Label label10 = label1;
+            size = new Size(59, 13);
+            label10.Size = size;
+            label1.TabIndex = 0;
+            label1.Text = "Templates:";
+            SizeF scaleDimensions = new SizeF(6f, 13f);
+            AutoScaleDimensions = scaleDimensions;
+            AutoScaleMode = AutoScaleMode.Font;
+            Size clientSize = new Size(700, 297);
+            ClientSize = clientSize;
+            Controls.Add(comboBox1);
+            Controls.Add(label6);
+            Controls.Add(textBox4);
+            Controls.Add(label5);
+            Controls.Add(textBox3);
+            Controls.Add(label4);
+            Controls.Add(textBox2);
+            Controls.Add(label3);
+            Controls.Add(button3);
+            Controls.Add(button2);
+            Controls.Add(button1);
+            Controls.Add(textBox1);
+            Controls.Add(label2);
+            Controls.Add(listBox1);
+            Controls.Add(label1);
+            Name = "EmailTemplatesForm";
+            StartPosition = FormStartPosition.CenterParent;
+            Text = "EmailTemplatesForm";
+            ResumeLayout(false);
+            PerformLayout();
+        }
+
+        private ComboBox comboBox1
+        {
+            [DebuggerNonUserCode]
+            get
+            {
+                return _comboBox1;
+            }
+            [DebuggerNonUserCode]
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                EventHandler value2 = new EventHandler(comboBox1_SelectedIndexChanged);
+                if (_comboBox1 != null)
+                {
+                    _comboBox1.SelectedIndexChanged -= value2;
+                }
+                _comboBox1 = value;
+                if (_comboBox1 != null)
+                {
+                    _comboBox1.SelectedIndexChanged += value2;
+                }
+            }
+        }
+
+        private Label label6
+        {
+            [DebuggerNonUserCode]
+            get
+            {
+                return _label6;
+            }
+            [DebuggerNonUserCode]
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                _label6 = value;
+            }
+        }
+
+        private TextBox textBox4
+        {
+            [DebuggerNonUserCode]
+            get
+            {
+                return _textBox4;
+            }
+            [DebuggerNonUserCode]
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                EventHandler value2 = new EventHandler(textBox4_TextChanged);
+                if (_textBox4 != null)
+                {
+                    _textBox4.TextChanged -= value2;
+                }
+                _textBox4 = value;
+                if (_textBox4 != null)
+                {
+                    _textBox4.TextChanged += value2;
+                }
+            }
+        }
+
+        private Label label5
+        {
+            [DebuggerNonUserCode]
+            get
+            {
+                return _label5;
+            }
+            [DebuggerNonUserCode]
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                _label5 = value;
+            }
+        }
+
+        private TextBox textBox3
+        {
+            [DebuggerNonUserCode]
+            get
+            {
+                return _textBox3;
+            }
+            [DebuggerNonUserCode]
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                EventHandler value2 = new EventHandler(textBox3_TextChanged);
+                if (_textBox3 != null)
+                {
+                    _textBox3.TextChanged -= value2;
+                }
+                _textBox3 = value;
+                if (_textBox3 != null)
+                {
+                    _textBox3.TextChanged += value2;
+                }
+            }
+        }
+
+        private Label label4
+        {
+            [DebuggerNonUserCode]
+            get
+            {
+                return _label4;
+            }
+            [DebuggerNonUserCode]
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                _label4 = value;
+            }
+        }
+
+        private TextBox textBox2
+        {
+            [DebuggerNonUserCode]
+            get
+            {
+                return _textBox2;
+            }
+            [DebuggerNonUserCode]
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                EventHandler value2 = new EventHandler(textBox2_TextChanged);
+                if (_textBox2 != null)
+                {
+                    _textBox2.TextChanged -= value2;
+                }
+                _textBox2 = value;
+                if (_textBox2 != null)
+                {
+                    _textBox2.TextChanged += value2;
+                }
+            }
+        }
+
+        private Label label3
+        {
+            [DebuggerNonUserCode]
+            get
+            {
+                return _label3;
+            }
+            [DebuggerNonUserCode]
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                _label3 = value;
+            }
+        }
+        private Button button3
+        {
+            [DebuggerNonUserCode]
+            get
+            {
+                return _button3;
+            }
+            [DebuggerNonUserCode]
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                EventHandler value2 = new EventHandler(button3_Click);
+                if (_button3 != null)
+                {
+                    _button3.Click -= value2;
+                }
+                _button3 = value;
+                if (_button3 != null)
+                {
+                    _button3.Click += value2;
+                }
+            }
+        }
+        private Button button2
+        {
+            [DebuggerNonUserCode]
+            get
+            {
+                return _button2;
+            }
+            [DebuggerNonUserCode]
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                EventHandler value2 = new EventHandler(button2_Click);
+                if (_button2 != null)
+                {
+                    _button2.Click -= value2;
+                }
+                _button2 = value;
+                if (_button2 != null)
+                {
+                    _button2.Click += value2;
+                }
+            }
+        }
+
+        private Button button1
+        {
+            [DebuggerNonUserCode]
+            get
+            {
+                return _button1;
+            }
+            [DebuggerNonUserCode]
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                EventHandler value2 = new EventHandler(button1_Click);
+                if (_button1 != null)
+                {
+                    _button1.Click -= value2;
+                }
+                _button1 = value;
+                if (_button1 != null)
+                {
+                    _button1.Click += value2;
+                }
+            }
+        }
+        private TextBox textBox1
+        {
+            [DebuggerNonUserCode]
+            get
+            {
+                return _textBox1;
+            }
+            [DebuggerNonUserCode]
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                EventHandler value2 = new EventHandler(textBox1_TextChanged);
+                if (_textBox1 != null)
+                {
+                    _textBox1.TextChanged -= value2;
+                }
+                _textBox1 = value;
+                if (_textBox1 != null)
+                {
+                    _textBox1.TextChanged += value2;
+                }
+            }
+        }
+
+        private Label label2
+        {
+            [DebuggerNonUserCode]
+            get
+            {
+                return _label2;
+            }
+            [DebuggerNonUserCode]
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                _label2 = value;
+            }
+        }
+
+        private ListBox listBox1
+        {
+            [DebuggerNonUserCode]
+            get
+            {
+                return _listBox1;
+            }
+            [DebuggerNonUserCode]
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                EventHandler value2 = new EventHandler(listBox1_SelectedIndexChanged);
+                if (_listBox1 != null)
+                {
+                    _listBox1.SelectedIndexChanged -= value2;
+                }
+                _listBox1 = value;
+                if (_listBox1 != null)
+                {
+                    _listBox1.SelectedIndexChanged += value2;
+                }
+            }
+        }
+
+        private Label label1
+        {
+            [DebuggerNonUserCode]
+            get
+            {
+                return _label1;
+            }
+            [DebuggerNonUserCode]
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                _label1 = value;
+            }
+        }
+
+        private IContainer components = null;
+
+        private AMEmailTemplates _EmailTemplates;
+
+        private AMEmailTemplate _et;
+
+        public EmailTemplatesForm(ref AMEmailTemplates EmailTemplates)
+        {
+            Load += new EventHandler(EmailTemplatesForm_Load);
+            InitializeComponent();
+            _EmailTemplates = EmailTemplates;
+        }
+
+        private void EmailTemplatesForm_Load(object sender, EventArgs e)
+        {
+            foreach (AMEmailTemplate aMEmailTemplate in _EmailTemplates)
+            {
+                listBox1.Items.Add(aMEmailTemplate.TemplateName);
+            }
+            if (listBox1.Items.Count > 0)
+            {
+                listBox1.SelectedIndex = 0;
+            }
+        }
+
+        private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ShowET();
+        }
+        private void ShowET()
+        {
+            bool flag = listBox1.SelectedIndex > -1;
+            textBox1.Enabled = flag;
+            button2.Enabled = flag;
+            textBox2.Enabled = flag;
+            textBox3.Enabled = flag;
+            textBox4.Enabled = flag;
+            comboBox1.Enabled = flag;
+            if (flag)
+            {
+                _et = this._EmailTemplates[listBox1.SelectedIndex + 1];
+                textBox1.Text = _et.TemplateName;
+                textBox2.Text = _et.SentTo;
+                textBox3.Text = _et.Subject;
+                textBox4.Text = _et.Body;
+            }
+            else
+            {
+                _et = null;
+                textBox1.Text = "";
+                textBox2.Text = "";
+                textBox3.Text = "";
+                textBox4.Text = "";
+            }
+        }
+
+        private void button3_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+        private void button2_Click(object sender, EventArgs e)
+        {
+            int selectedIndex = listBox1.SelectedIndex;
+            _EmailTemplates.Delete(selectedIndex + 1);
+            listBox1.Items.RemoveAt(selectedIndex);
+            if (selectedIndex >= listBox1.Items.Count)
+            {
+                listBox1.SelectedIndex = selectedIndex - 1;
+                return;
+            }
+            listBox1.SelectedIndex = selectedIndex;
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            _et = _EmailTemplates.CreateNew();
+            _et.TemplateName = "Template #" + Conversions.ToString(_EmailTemplates.Count);
+            listBox1.Items.Add(_et.TemplateName);
+            listBox1.SelectedIndex = listBox1.Items.Count - 1;
+        }
+        private void textBox1_TextChanged(object sender, EventArgs e)
+        {
+            if (_et != null)
+            {
+                _et.TemplateName = Conversions.ToString(NewLateBinding.LateGet(sender, null, "Text", new object[0], null, null, null));
+            }
+        }
+
+        private void textBox2_TextChanged(object sender, EventArgs e)
+        {
+            if (_et != null)
+            {
+                _et.SentTo = Conversions.ToString(NewLateBinding.LateGet(sender, null, "Text", new object[0], null, null, null));
+            }
+        }
+
+        private void textBox3_TextChanged(object sender, EventArgs e)
+        {
+            if (_et != null)
+            {
+                _et.Subject = Conversions.ToString(NewLateBinding.LateGet(sender, null, "Text", new object[0], null, null, null));
+            }
+        }
+
+        private void textBox4_TextChanged(object sender, EventArgs e)
+        {
+            if (_et != null)
+            {
+                _et.Body = Conversions.ToString(NewLateBinding.LateGet(sender, null, "Text", new object[0], null, null, null));
+            }
+        }
+        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (_et != null)
+            {
+                textBox4.Paste(comboBox1.Text);
+            }
+        }
+    }
+}
