@@ -84,4 +84,14 @@ namespace ExcelManager
         string GetLastError();
         #endregion Error reporting
     }
+
+    /// <summary>
+    /// Source interface named by ExcelManagerImp's ComSourceInterfaces. The component raises no
+    /// events, so it has no members.
+    /// </summary>
+    [Guid("C94D8E98-D1DB-41BE-AD7B-999D841D5B72")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IExcelManagerEvents
+    {
+    }
 }
