@@ -52,6 +52,15 @@ namespace ANPRManagerSDKLib
     [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
     [DispId(-4)]
     IEnumerator GetEnumerator();
+
+    /// <summary>
+    /// The item at a position counted from 1, and the number of items.
+    /// </summary>
+    [DispId(0)]
+    AMEmailTemplate this[[In] int index] { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+    [DispId(1610743810)]
+    int Count { get; }
     
     [return: MarshalAs(UnmanagedType.Interface)]
     [DispId(1610743811)]
@@ -180,6 +189,15 @@ namespace ANPRManagerSDKLib
     [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
     [DispId(-4)]
     IEnumerator GetEnumerator();
+
+    /// <summary>
+    /// The item at a position counted from 1, and the number of items.
+    /// </summary>
+    [DispId(0)]
+    AMWeekTableOfActivity this[[In] int index] { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+    [DispId(1610743810)]
+    int Count { get; }
     
     [return: MarshalAs(UnmanagedType.Interface)]
     [DispId(1610743811)]
@@ -270,4 +288,22 @@ namespace ANPRManagerSDKLib
 
   [System.Runtime.InteropServices.ComVisible(false)]
   public delegate void IAnprManagerEvents_OnChangeLaneStateEventHandler([In] int Lane, [In] AMLaneState laneState, [In, MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string message);
+
+  /// <summary>
+  /// The server's events as .NET events. ComEventInterface joins it to IAnprManagerEvents and to the
+  /// provider that advises a sink on the server's connection point for each handler.
+  /// </summary>
+  [ComEventInterface(typeof(IAnprManagerEvents), typeof(IAnprManagerEvents_EventProvider))]
+  [TypeLibType(16)]
+  [ComVisible(false)]
+  public interface IAnprManagerEvents_Event
+  {
+    event IAnprManagerEvents_OnGetLiveImageEventHandler OnGetLiveImage;
+
+    event IAnprManagerEvents_OnRecognitionEventHandler OnRecognition;
+
+    event IAnprManagerEvents_OnErrorEventHandler OnError;
+
+    event IAnprManagerEvents_OnChangeLaneStateEventHandler OnChangeLaneState;
+  }
 }

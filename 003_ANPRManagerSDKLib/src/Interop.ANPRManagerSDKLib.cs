@@ -93,6 +93,37 @@ namespace ANPRManagerSDKLib
     }
 
     /// <summary>
+    /// The rest of the event provider: the events route to its add_ and remove_ methods, and
+    /// Finalize, which Dispose calls, unadvises every sink still in the list and releases the
+    /// connection point.
+    /// </summary>
+    internal sealed partial class IAnprManagerEvents_EventProvider
+    {
+        event IAnprManagerEvents_OnGetLiveImageEventHandler IAnprManagerEvents_Event.OnGetLiveImage { add { add_OnGetLiveImage(value); } remove { remove_OnGetLiveImage(value); } }
+
+        event IAnprManagerEvents_OnRecognitionEventHandler IAnprManagerEvents_Event.OnRecognition { add { add_OnRecognition(value); } remove { remove_OnRecognition(value); } }
+
+        event IAnprManagerEvents_OnErrorEventHandler IAnprManagerEvents_Event.OnError { add { add_OnError(value); } remove { remove_OnError(value); } }
+
+        event IAnprManagerEvents_OnChangeLaneStateEventHandler IAnprManagerEvents_Event.OnChangeLaneState { add { add_OnChangeLaneState(value); } remove { remove_OnChangeLaneState(value); } }
+
+        public void Finalize()
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (IAnprManagerEvents_SinkHelper helper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+        }
+    }
+
+    /// <summary>
     /// Creatable COM coclass. Its GUID must match the registered server or activation fails.
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("251396FD-3FC1-4C02-AC1B-E2A3B215E74C"), ClassInterface(ClassInterfaceType.None)]
@@ -302,6 +333,12 @@ namespace ANPRManagerSDKLib
         [MethodImpl(MethodImplOptions.InternalCall), DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         public virtual extern IEnumerator GetEnumerator();
+
+        [DispId(0)]
+        public virtual extern AMEmailTemplate this[[In] int index] { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(1610743810)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743811)]
         [return: MarshalAs(UnmanagedType.Interface)]

@@ -161,6 +161,19 @@ namespace ANPRManagerSDKLib
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern System.Collections.IEnumerator GetEnumerator();
+		[DispId(0)]
+		public virtual extern AMWeekTableOfActivity this[[In] int index]
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+		[DispId(0x60020002)]
+		public virtual extern int Count
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+		}
 		/// <summary>
 		/// CreateNew returns a table built by the native side. Delete works by position, while
 		/// FindById looks a table up by identifier, and the two numbers are not the same thing.
@@ -225,6 +238,13 @@ namespace ANPRManagerSDKLib
 		[DispId(0x6002000b)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern void OpenBarrier([In] int index);
+		/// <summary>
+		/// The server's events. Their accessors, like the methods above, have no managed body.
+		/// </summary>
+		public virtual extern event IAnprManagerEvents_OnGetLiveImageEventHandler OnGetLiveImage;
+		public virtual extern event IAnprManagerEvents_OnRecognitionEventHandler OnRecognition;
+		public virtual extern event IAnprManagerEvents_OnErrorEventHandler OnError;
+		public virtual extern event IAnprManagerEvents_OnChangeLaneStateEventHandler OnChangeLaneState;
 	}
 
 	/// <summary>
