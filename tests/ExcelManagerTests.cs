@@ -71,25 +71,31 @@ namespace Tests
         }
 
         [Fact]
-        public void LoadOfAMissingFileFailsWithAMessage()
+        public void LoadOfAMissingFileOrOfAFileThatIsNotAWorkbookFailsWithAMessageAndLeavesItAlone()
         {
             Assert.False(_Excel.Load(_Path));
             Assert.NotEqual("", _Excel.GetLastError());
+
+            File.WriteAllText(_Path, "not a workbook");
+            Assert.False(_Excel.Load(_Path));
+            Assert.NotEqual("", _Excel.GetLastError());
+            _Excel.Close();
+            Assert.Equal("not a workbook", File.ReadAllText(_Path));
         }
 
         [Fact]
-        public void ANumberIsReadAsAnIntWhenItIsWholeAndFitsElseAsADouble()
+        public void AWholeAndAFractionalNumberAreEachReadBackAsAnIntAndAsADouble()
         {
             _Excel.CreateNew(_Path, 1);
-            _Excel.SetCellAsDouble(1, 1, 1, 3.0);
-            _Excel.SetCellAsDouble(1, 1, 2, 3e9);
-            _Excel.SetCellAsInt(1, 1, 3, 12);
+            _Excel.SetCellAsInt(1, 1, 1, 80);
+            _Excel.SetCellAsDouble(1, 1, 2, 61.25);
             SaveAndReload();
-            Assert.Equal(3, _Excel.GetCellAsInt(1, 1, 1));
-            Assert.Equal(0, _Excel.GetCellAsDouble(1, 1, 1));
-            Assert.Equal(3e9, _Excel.GetCellAsDouble(1, 1, 2));
-            Assert.Equal("12", _Excel.GetCellAsString(1, 1, 3));
-            Assert.Equal("", _Excel.GetCellAsString(1, 1, 4));
+            Assert.Equal(80, _Excel.GetCellAsInt(1, 1, 1));
+            Assert.Equal(80.0, _Excel.GetCellAsDouble(1, 1, 1));
+            Assert.Equal(61, _Excel.GetCellAsInt(1, 1, 2));
+            Assert.Equal(61.25, _Excel.GetCellAsDouble(1, 1, 2));
+            Assert.Equal("80", _Excel.GetCellAsString(1, 1, 1));
+            Assert.Equal("", _Excel.GetCellAsString(1, 1, 3));
         }
 
         [Fact]

@@ -61,11 +61,13 @@ namespace ExcelManager
         }
 
         /// <summary>
-        /// There is no conversion here. A string or double cell returns 0, so new CellValue(3.7)
-        /// gives 0.
+        /// A double is converted to int without its fraction, so new CellValue(61.25) gives 61.
+        /// A string cell returns 0.
         /// </summary>
         public int GetIntValue()
         {
+            if (CellType == ECellType.ctDouble)
+                return (int)DoubleValue;
             return IntValue;
         }
 

@@ -47,6 +47,7 @@ namespace ExcelManager
             return Try(() =>
             {
                 CloseDocument();
+                SpreadsheetDocument.Open(FilePath, false).Dispose();
                 _Document = SpreadsheetDocument.Open(FilePath, true, new OpenSettings { AutoSave = false });
                 return true;
             }, false);
@@ -66,8 +67,8 @@ namespace ExcelManager
         }
 
         /// <summary>
-        /// A text cell (shared, inline or formula string) gives a string; a number gives an int when
-        /// it is whole and fits one, else a double; an empty or missing cell gives an empty value.
+        /// A text cell (shared, inline or formula string) gives a string; a number gives a double;
+        /// an empty or missing cell gives an empty value.
         /// </summary>
         public CellValue GetCellValue(int sheetId, uint row, uint pos)
         {
@@ -83,12 +84,7 @@ namespace ExcelManager
                 if (string.IsNullOrEmpty(text))
                     return new CellValue();
                 if (cell.DataType == null || cell.DataType.Value == CellValues.Number)
-                {
-                    double number = double.Parse(text, NumberStyles.Float, CultureInfo.InvariantCulture);
-                    if (number == Math.Floor(number) && number >= int.MinValue && number <= int.MaxValue)
-                        return new CellValue((int)number);
-                    return new CellValue(number);
-                }
+                    return new CellValue(double.Parse(text, NumberStyles.Float, CultureInfo.InvariantCulture));
                 if (cell.DataType.Value == CellValues.SharedString)
                     return new CellValue(_Document.WorkbookPart.SharedStringTablePart.SharedStringTable.Elements<SharedStringItem>().ElementAt(int.Parse(text, CultureInfo.InvariantCulture)).InnerText);
                 return new CellValue(text);
