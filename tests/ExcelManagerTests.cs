@@ -14,7 +14,9 @@ namespace Tests
     public class ExcelManagerTests : IDisposable
     {
         private readonly string _Path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
-        private readonly IExcelManager _Excel = new ExcelManagerImp();
+        // One component serves every test, as a client that keeps it does. Under Mono, a released
+        // component's domain unloading while a new one loads the same assemblies can crash the runtime.
+        private static readonly IExcelManager _Excel = new ExcelManagerImp();
 
         public void Dispose()
         {
@@ -140,6 +142,27 @@ namespace Tests
             Assert.Equal("shared", _Excel.GetCellAsString(1, 1, 1));
             Assert.Equal("inline", _Excel.GetCellAsString(1, 1, 2));
             Assert.Equal(15, _Excel.GetCellAsInt(1, 1, 3));
+        }
+
+        private void CreateAndReleaseWithTheWorkbookOpen()
+        {
+            IExcelManager excel = new ExcelManagerImp();
+            excel.CreateNew(_Path, 1);
+            excel.Save();
+        }
+
+        [Fact]
+        public void AComponentReleasedWithItsWorkbookOpenUnloadsItsDomainAndSoFreesTheFile()
+        {
+            CreateAndReleaseWithTheWorkbookOpen();
+            Assert.False(_Excel.Load(_Path));
+            for (int i = 0; i < 50 && !_Excel.Load(_Path); i++)
+            {
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                System.Threading.Thread.Sleep(100);
+            }
+            Assert.True(_Excel.Load(_Path), _Excel.GetLastError());
         }
 
         [Fact]

@@ -60,8 +60,14 @@ namespace ExcelManager
         {
         }
 
+        /// <summary>
+        /// Unloads the hosted domain, and with it any file still open there. The finalizer thread
+        /// can't unload a domain, so a thread of its own does it.
+        /// </summary>
         ~ExcelManagerImp()
         {
+            if (hostedAppDomain != null && !Environment.HasShutdownStarted)
+                new System.Threading.Thread(domain => System.AppDomain.Unload((System.AppDomain)domain)).Start(hostedAppDomain);
         }
 
         /// <summary>
