@@ -35,6 +35,7 @@ namespace ExcelManager
         private System.AppDomain hostedAppDomain = null;
         private System.Runtime.Remoting.ObjectHandle handle = null;
         private System.Runtime.Remoting.Lifetime.ILease lease;
+        private MyClientSponsor sponsor;
 
         /// <summary>
         /// Sponsors the remote ExcelFile's lease. Each time the lease asks, it grants another 20
@@ -71,8 +72,9 @@ namespace ExcelManager
         }
 
         /// <summary>
-        /// Clearing handle and lease makes the next Create build a fresh ExcelFile. The hosted
-        /// domain itself is kept and reused.
+        /// Unregistering the sponsor lets the closed ExcelFile's lease run out. Clearing handle and
+        /// lease makes the next Create build a fresh ExcelFile. The hosted domain itself is kept and
+        /// reused.
         /// </summary>
         public void Close()
         {
@@ -80,6 +82,7 @@ namespace ExcelManager
             {
                 _ExcelFile.Close();
                 _ExcelFile = null;
+                lease.Unregister(sponsor);
                 handle = null;
                 lease = null;
                 GC.Collect();
@@ -114,7 +117,8 @@ namespace ExcelManager
                 {
                     handle = hostedAppDomain.CreateInstance(objAssem.FullName, myType.FullName);
                     lease = (System.Runtime.Remoting.Lifetime.ILease)handle.GetLifetimeService();
-                    lease.Register(new MyClientSponsor());
+                    sponsor = new MyClientSponsor();
+                    lease.Register(sponsor);
                 }
 
                 // This is a proxy into the hosted domain, not a local object.
