@@ -5,7 +5,7 @@ namespace ANPRManagerSDKLib
   using System.Runtime.InteropServices;
 
   [Guid("1A323446-82BA-4BAB-97D8-94B6E353CD37")]
-  [TypeLibType(4288)]
+  [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
   [ComImport]
   public interface IAMDatabase
   {
@@ -41,7 +41,7 @@ namespace ANPRManagerSDKLib
   }
 
   [Guid("B71F53C0-7B60-4B57-8185-8599130BB01A")]
-  [TypeLibType(4288)]
+  [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
   [ComImport]
   public interface IAMEmailTemplates : IEnumerable
   {
@@ -79,7 +79,7 @@ namespace ANPRManagerSDKLib
   }
 
   [Guid("66436DA1-C068-42E2-8654-721032E748E6")]
-  [TypeLibType(4288)]
+  [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
   [ComImport]
   public interface IAMLanes : IEnumerable
   {
@@ -96,7 +96,7 @@ namespace ANPRManagerSDKLib
   }
 
   [Guid("D1DD4057-AFB9-41DC-935D-C7F31E7F05F9")]
-  [TypeLibType(4288)]
+  [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
   [ComImport]
   public interface IAMRecognationResults : IEnumerable
   {
@@ -106,7 +106,7 @@ namespace ANPRManagerSDKLib
   }
 
   [Guid("3B3F900A-96EE-4344-9B95-D20CB7C5ED89")]
-  [TypeLibType(4288)]
+  [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
   [ComImport]
   public interface IAMSearchFilter
   {
@@ -121,7 +121,7 @@ namespace ANPRManagerSDKLib
   }
 
   [Guid("E8F858BB-46D5-4F99-A5D8-8C8F3BF1D5F6")]
-  [TypeLibType(4288)]
+  [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
   [ComImport]
   public interface IAMSourceProperties
   {
@@ -144,7 +144,7 @@ namespace ANPRManagerSDKLib
   }
 
   [Guid("495F016C-D2E3-4225-8C79-F112F4AD231C")]
-  [TypeLibType(4288)]
+  [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
   [ComImport]
   public interface IAMSources : IEnumerable
   {
@@ -162,7 +162,7 @@ namespace ANPRManagerSDKLib
     void FindByDisplayName([In, MarshalAs(UnmanagedType.BStr)] string value, [MarshalAs(UnmanagedType.Interface)] ref AMSource result);
   }
 
-  [TypeLibType(4288)]
+  [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
   [Guid("1C9DA909-BC0B-463C-A284-441D19CB3366")]
   [ComImport]
   public interface IAMVideoStandart
@@ -172,7 +172,7 @@ namespace ANPRManagerSDKLib
   }
 
   [Guid("EC8C3153-29C8-46B5-BE39-B00A181F5EF1")]
-  [TypeLibType(4288)]
+  [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
   [ComImport]
   public interface IAMVideoStandarts : IEnumerable
   {
@@ -182,7 +182,7 @@ namespace ANPRManagerSDKLib
   }
 
   [Guid("304A1275-78ED-4D41-9ADF-3494F4A58ECE")]
-  [TypeLibType(4288)]
+  [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
   [ComImport]
   public interface IAMWeekTablesOfActivity : IEnumerable
   {
@@ -212,7 +212,7 @@ namespace ANPRManagerSDKLib
   }
 
   [Guid("DD49558F-AEFE-4361-80A5-73945341EC3A")]
-  [TypeLibType(4288)]
+  [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
   [ComImport]
   public interface IAnprManager
   {
@@ -245,13 +245,13 @@ namespace ANPRManagerSDKLib
   }
 
   /// <summary>
-  /// InterfaceType(2) makes this a dispatch-only source interface, so the server raises events by
+  /// InterfaceIsIDispatch makes this a dispatch-only source interface, so the server raises events by
   /// calling Invoke with the DispIds 1 to 4 and not through a vtable; the numbers must match the
   /// server.
   /// </summary>
   [Guid("073CBD11-0466-4F00-928A-25F62CC7C6BF")]
-  [TypeLibType(4096)]
-  [InterfaceType(2)]
+  [TypeLibType(TypeLibTypeFlags.FDispatchable)]
+  [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
   [ComImport]
   public interface IAnprManagerEvents
   {
@@ -277,24 +277,24 @@ namespace ANPRManagerSDKLib
   /// These delegates have the same signatures as the methods of IAnprManagerEvents and are kept
   /// hidden from COM, so .NET handlers can be attached to the server's events.
   /// </summary>
-  [System.Runtime.InteropServices.ComVisible(false)]
+  [ComVisible(false)]
   public delegate void IAnprManagerEvents_OnGetLiveImageEventHandler([In, MarshalAs(UnmanagedType.Interface)] amImage amImage, [In, MarshalAs(UnmanagedType.Interface)] amQuad amQuad, [In] int laneID, [In] AMCameraType cameraType);
 
-  [System.Runtime.InteropServices.ComVisible(false)]
+  [ComVisible(false)]
   public delegate void IAnprManagerEvents_OnRecognitionEventHandler([In, MarshalAs(UnmanagedType.Interface)] AMRecognationResult amRecognitionResult);
 
   [ComVisible(false)]
-  public delegate void IAnprManagerEvents_OnErrorEventHandler([In] AMMessageType mt, [In, MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string error);
+  public delegate void IAnprManagerEvents_OnErrorEventHandler([In] AMMessageType mt, [In, MarshalAs(UnmanagedType.BStr)] string error);
 
-  [System.Runtime.InteropServices.ComVisible(false)]
-  public delegate void IAnprManagerEvents_OnChangeLaneStateEventHandler([In] int Lane, [In] AMLaneState laneState, [In, MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string message);
+  [ComVisible(false)]
+  public delegate void IAnprManagerEvents_OnChangeLaneStateEventHandler([In] int Lane, [In] AMLaneState laneState, [In, MarshalAs(UnmanagedType.BStr)] string message);
 
   /// <summary>
   /// The server's events as .NET events. ComEventInterface joins it to IAnprManagerEvents and to the
   /// provider that advises a sink on the server's connection point for each handler.
   /// </summary>
   [ComEventInterface(typeof(IAnprManagerEvents), typeof(IAnprManagerEvents_EventProvider))]
-  [TypeLibType(16)]
+  [TypeLibType(TypeLibTypeFlags.FHidden)]
   [ComVisible(false)]
   public interface IAnprManagerEvents_Event
   {
