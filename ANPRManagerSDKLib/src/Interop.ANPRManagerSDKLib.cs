@@ -34,13 +34,13 @@ namespace ANPRManagerSDKLib
         /// The quad and camera type tell the handler which camera produced the frame and which
         /// image region goes with it.
         /// </summary>
-        public void OnGetLiveImage(amImage a, amQuad b, int c, AMCameraType d)
+        public void OnGetLiveImage(amImage amImage, amQuad amQuad, int laneID, AMCameraType cameraType)
         {
             // COM may raise an event before any handler is attached, so a null delegate means the
             // callback is silently ignored rather than throwing back into the server.
             if ((this.m_OnGetLiveImageDelegate != null))
             {
-                this.m_OnGetLiveImageDelegate(a, b, c, d);
+                this.m_OnGetLiveImageDelegate(amImage, amQuad, laneID, cameraType);
             }
         }
 
@@ -48,11 +48,11 @@ namespace ANPRManagerSDKLib
         /// The argument is forwarded exactly as received, and the handler gets the same COM object
         /// the server passed.
         /// </summary>
-        public void OnRecognition(AMRecognationResult a)
+        public void OnRecognition(AMRecognationResult amRecognitionResult)
         {
             if ((this.m_OnRecognitionDelegate != null))
             {
-                this.m_OnRecognitionDelegate(a);
+                this.m_OnRecognitionDelegate(amRecognitionResult);
             }
         }
 
@@ -60,11 +60,11 @@ namespace ANPRManagerSDKLib
         /// Errors arrive as a severity plus text. Only the handler can tell an info message from a
         /// real failure.
         /// </summary>
-        public void OnError(AMMessageType a, string b)
+        public void OnError(AMMessageType mt, string error)
         {
             if ((this.m_OnErrorDelegate != null))
             {
-                this.m_OnErrorDelegate(a, b);
+                this.m_OnErrorDelegate(mt, error);
             }
         }
 
@@ -72,11 +72,11 @@ namespace ANPRManagerSDKLib
         /// The first argument identifies which lane changed. The state comes from AMLaneState, and
         /// the string is passed through unchanged.
         /// </summary>
-        public void OnChangeLaneState(int a, AMLaneState b, string c)
+        public void OnChangeLaneState(int Lane, AMLaneState laneState, string message)
         {
             if ((this.m_OnChangeLaneStateDelegate != null))
             {
-                this.m_OnChangeLaneStateDelegate(a, b, c);
+                this.m_OnChangeLaneStateDelegate(Lane, laneState, message);
             }
         }
 
@@ -131,7 +131,6 @@ namespace ANPRManagerSDKLib
     public class AMActionClass : IAMAction, AMAction
     {
 
-        // Methods
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743837)]
         public virtual extern void ClearWeekTableOfActivity();
     }
@@ -145,7 +144,6 @@ namespace ANPRManagerSDKLib
     public class AMActionsClass : IAMActions, AMActions, IEnumerable
     {
 
-        // Methods
         [MethodImpl(MethodImplOptions.InternalCall), DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         public virtual extern IEnumerator GetEnumerator();
@@ -192,7 +190,6 @@ namespace ANPRManagerSDKLib
     public class AMCamerasClass : IAMCameras, AMCameras, IEnumerable
     {
 
-        // Methods
         [MethodImpl(MethodImplOptions.InternalCall), DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         public virtual extern IEnumerator GetEnumerator();
@@ -213,7 +210,6 @@ namespace ANPRManagerSDKLib
     public class AMCamerasExClass : IAMCamerasEx, AMCamerasEx
     {
 
-        // Methods
         [MethodImpl(MethodImplOptions.InternalCall), DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         public virtual extern IEnumerator GetEnumerator();
@@ -238,7 +234,6 @@ namespace ANPRManagerSDKLib
     public class AMColorsClass : IAMColors, AMColors, IEnumerable
     {
 
-        // Methods
         [MethodImpl(MethodImplOptions.InternalCall), DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         public virtual extern IEnumerator GetEnumerator();
@@ -264,7 +259,6 @@ namespace ANPRManagerSDKLib
     public class AMConfigClass : IAMConfig2, AMConfig
     {
 
-        // Methods
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(1610743810)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string get_Param_String([In, MarshalAs(UnmanagedType.BStr)] string name);
@@ -288,7 +282,6 @@ namespace ANPRManagerSDKLib
     public class AMDatabaseClass : IAMDatabase, AMDatabase
     {
 
-        // Methods
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610743808)]
         public virtual extern void Load([MarshalAs(UnmanagedType.Interface)] out AMActions actions, [MarshalAs(UnmanagedType.Interface)] out AMColors colors, [MarshalAs(UnmanagedType.Interface)] out AMWeekTablesOfActivity WeekTablesOfActivity, [MarshalAs(UnmanagedType.Interface)] out AMEmailTemplates EmailTemplates);
 
@@ -329,7 +322,6 @@ namespace ANPRManagerSDKLib
     public class AMEmailTemplatesClass : IAMEmailTemplates, AMEmailTemplates, IEnumerable
     {
 
-        // Methods
         [MethodImpl(MethodImplOptions.InternalCall), DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         public virtual extern IEnumerator GetEnumerator();
@@ -405,7 +397,6 @@ namespace ANPRManagerSDKLib
     public class AMLanesClass : IAMLanes, AMLanes, IEnumerable
     {
 
-        // Methods
         [MethodImpl(MethodImplOptions.InternalCall), DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         public virtual extern IEnumerator GetEnumerator();
