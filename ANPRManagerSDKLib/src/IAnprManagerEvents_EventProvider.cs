@@ -16,11 +16,9 @@ namespace ANPRManagerSDKLib {
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
         
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint pRetVal = null;
             // Identifies the event interface whose connection point the container is asked for.
-            System.Guid tmp_guid = new System.Guid(new byte[] { 17, 189, 60, 7, 102, 4, 0, 79, 146, 138, 37, 246, 44, 199, 198, 191 });
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out pRetVal);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pRetVal));
+            System.Guid eventInterfaceId = typeof(IAnprManagerEvents).GUID;
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -34,11 +32,9 @@ namespace ANPRManagerSDKLib {
                     this.Init();
                 }
                 IAnprManagerEvents_SinkHelper helper = new IAnprManagerEvents_SinkHelper();
-                int cookie = 0;
                 // Each handler gets its own sink and cookie. If Advise throws, no helper is added
                 // to the list.
-                m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnGetLiveImageDelegate = h;
                 m_aEventSinkHelpers.Add(helper);
             }
@@ -86,9 +82,7 @@ namespace ANPRManagerSDKLib {
                     this.Init();
                 }
                 IAnprManagerEvents_SinkHelper helper = new IAnprManagerEvents_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnRecognitionDelegate = h;
                 m_aEventSinkHelpers.Add(helper);
             }
@@ -127,9 +121,7 @@ namespace ANPRManagerSDKLib {
                     this.Init();
                 }
                 IAnprManagerEvents_SinkHelper helper = new IAnprManagerEvents_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnErrorDelegate = h;
                 m_aEventSinkHelpers.Add(helper);
             }
@@ -164,9 +156,7 @@ namespace ANPRManagerSDKLib {
                     this.Init();
                 }
                 IAnprManagerEvents_SinkHelper helper = new IAnprManagerEvents_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(helper, out cookie);
-                helper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnChangeLaneStateDelegate = h;
                 m_aEventSinkHelpers.Add(helper);
             }
