@@ -551,7 +551,7 @@ namespace Example3
         private void button1_Click(object sender, EventArgs e)
         {
             _et = _EmailTemplates.CreateNew();
-            _et.TemplateName = "Template #" + Conversions.ToString(_EmailTemplates.Count);
+            _et.TemplateName = "Template #" + _EmailTemplates.Count;
             listBox1.Items.Add(_et.TemplateName);
             listBox1.SelectedIndex = listBox1.Items.Count - 1;
         }
@@ -559,7 +559,7 @@ namespace Example3
         {
             if (_et != null)
             {
-                _et.TemplateName = Conversions.ToString(NewLateBinding.LateGet(sender, null, "Text", new object[0], null, null, null));
+                _et.TemplateName = ((TextBox)sender).Text;
             }
         }
 
@@ -567,7 +567,7 @@ namespace Example3
         {
             if (_et != null)
             {
-                _et.SentTo = Conversions.ToString(NewLateBinding.LateGet(sender, null, "Text", new object[0], null, null, null));
+                _et.SentTo = ((TextBox)sender).Text;
             }
         }
 
@@ -575,7 +575,7 @@ namespace Example3
         {
             if (_et != null)
             {
-                _et.Subject = Conversions.ToString(NewLateBinding.LateGet(sender, null, "Text", new object[0], null, null, null));
+                _et.Subject = ((TextBox)sender).Text;
             }
         }
 
@@ -583,7 +583,7 @@ namespace Example3
         {
             if (_et != null)
             {
-                _et.Body = Conversions.ToString(NewLateBinding.LateGet(sender, null, "Text", new object[0], null, null, null));
+                _et.Body = ((TextBox)sender).Text;
             }
         }
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using ANPRManagerSDKLib;
-using Microsoft.VisualBasic.CompilerServices;
 
 namespace Example3
 {
@@ -21,19 +20,19 @@ namespace Example3
         private void ScheduleTemplatesForm_Load(object sender, EventArgs e)
         {
             AMWeekTableOfActivity w;
-            IEnumerator loopTo = null;
+            IEnumerator enumerator = null;
             try
             {
-                loopTo = _wta.GetEnumerator();
-                while (loopTo.MoveNext())
+                enumerator = _wta.GetEnumerator();
+                while (enumerator.MoveNext())
                 {
-                    w = (AMWeekTableOfActivity)loopTo.Current;
+                    w = (AMWeekTableOfActivity)enumerator.Current;
                     listBox1.Items.Add(w.PresetName);
                 }
             }
             finally
             {
-                if (loopTo is IDisposable disposable)
+                if (enumerator is IDisposable disposable)
                     disposable.Dispose();
             }
 
@@ -109,7 +108,7 @@ namespace Example3
         private void button1_Click(object sender, EventArgs e)
         {
             _w = _wta.CreateNew();
-            _w.PresetName = "preset #" + Conversions.ToString(_wta.Count);
+            _w.PresetName = "preset #" + _wta.Count;
             listBox1.Items.Add(_w.PresetName);
             listBox1.SelectedIndex = listBox1.Items.Count - 1;
         }
@@ -117,43 +116,43 @@ namespace Example3
         private void textBox11_TextChanged(object sender, EventArgs e)
         {
             if (_w is not null)
-                _w.Day[1] = Conversions.ToString(NewLateBinding.LateGet(sender, null, "Text", new object[] { }, null, null, null));
+                _w.Day[1] = ((TextBox)sender).Text;
         }
 
         private void textBox12_TextChanged(object sender, EventArgs e)
         {
             if (_w is not null)
-                _w.Day[2] = Conversions.ToString(NewLateBinding.LateGet(sender, null, "Text", new object[] { }, null, null, null));
+                _w.Day[2] = ((TextBox)sender).Text;
         }
 
         private void textBox13_TextChanged(object sender, EventArgs e)
         {
             if (_w is not null)
-                _w.Day[3] = Conversions.ToString(NewLateBinding.LateGet(sender, null, "Text", new object[] { }, null, null, null));
+                _w.Day[3] = ((TextBox)sender).Text;
         }
 
         private void textBox14_TextChanged(object sender, EventArgs e)
         {
             if (_w is not null)
-                _w.Day[4] = Conversions.ToString(NewLateBinding.LateGet(sender, null, "Text", new object[] { }, null, null, null));
+                _w.Day[4] = ((TextBox)sender).Text;
         }
 
         private void textBox15_TextChanged(object sender, EventArgs e)
         {
             if (_w is not null)
-                _w.Day[5] = Conversions.ToString(NewLateBinding.LateGet(sender, null, "Text", new object[] { }, null, null, null));
+                _w.Day[5] = ((TextBox)sender).Text;
         }
 
         private void textBox16_TextChanged(object sender, EventArgs e)
         {
             if (_w is not null)
-                _w.Day[6] = Conversions.ToString(NewLateBinding.LateGet(sender, null, "Text", new object[] { }, null, null, null));
+                _w.Day[6] = ((TextBox)sender).Text;
         }
 
         private void textBox17_TextChanged(object sender, EventArgs e)
         {
             if (_w is not null)
-                _w.Day[7] = Conversions.ToString(NewLateBinding.LateGet(sender, null, "Text", new object[] { }, null, null, null));
+                _w.Day[7] = ((TextBox)sender).Text;
         }
     }
 }
