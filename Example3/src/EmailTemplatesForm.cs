@@ -183,15 +183,15 @@ namespace Example3
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value2 = new EventHandler(comboBox1_SelectedIndexChanged);
+                EventHandler value_SelectedIndexChanged = new EventHandler(comboBox1_SelectedIndexChanged);
                 if (_comboBox1 != null)
                 {
-                    _comboBox1.SelectedIndexChanged -= value2;
+                    _comboBox1.SelectedIndexChanged -= value_SelectedIndexChanged;
                 }
                 _comboBox1 = value;
                 if (_comboBox1 != null)
                 {
-                    _comboBox1.SelectedIndexChanged += value2;
+                    _comboBox1.SelectedIndexChanged += value_SelectedIndexChanged;
                 }
             }
         }
@@ -222,15 +222,15 @@ namespace Example3
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value2 = new EventHandler(textBox4_TextChanged);
+                EventHandler value_TextChanged = new EventHandler(textBox4_TextChanged);
                 if (_textBox4 != null)
                 {
-                    _textBox4.TextChanged -= value2;
+                    _textBox4.TextChanged -= value_TextChanged;
                 }
                 _textBox4 = value;
                 if (_textBox4 != null)
                 {
-                    _textBox4.TextChanged += value2;
+                    _textBox4.TextChanged += value_TextChanged;
                 }
             }
         }
@@ -261,15 +261,15 @@ namespace Example3
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value2 = new EventHandler(textBox3_TextChanged);
+                EventHandler value_TextChanged = new EventHandler(textBox3_TextChanged);
                 if (_textBox3 != null)
                 {
-                    _textBox3.TextChanged -= value2;
+                    _textBox3.TextChanged -= value_TextChanged;
                 }
                 _textBox3 = value;
                 if (_textBox3 != null)
                 {
-                    _textBox3.TextChanged += value2;
+                    _textBox3.TextChanged += value_TextChanged;
                 }
             }
         }
@@ -300,15 +300,15 @@ namespace Example3
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value2 = new EventHandler(textBox2_TextChanged);
+                EventHandler value_TextChanged = new EventHandler(textBox2_TextChanged);
                 if (_textBox2 != null)
                 {
-                    _textBox2.TextChanged -= value2;
+                    _textBox2.TextChanged -= value_TextChanged;
                 }
                 _textBox2 = value;
                 if (_textBox2 != null)
                 {
-                    _textBox2.TextChanged += value2;
+                    _textBox2.TextChanged += value_TextChanged;
                 }
             }
         }
@@ -338,15 +338,15 @@ namespace Example3
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value2 = new EventHandler(button3_Click);
+                EventHandler value_Click = new EventHandler(button3_Click);
                 if (_button3 != null)
                 {
-                    _button3.Click -= value2;
+                    _button3.Click -= value_Click;
                 }
                 _button3 = value;
                 if (_button3 != null)
                 {
-                    _button3.Click += value2;
+                    _button3.Click += value_Click;
                 }
             }
         }
@@ -361,15 +361,15 @@ namespace Example3
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value2 = new EventHandler(button2_Click);
+                EventHandler value_Click = new EventHandler(button2_Click);
                 if (_button2 != null)
                 {
-                    _button2.Click -= value2;
+                    _button2.Click -= value_Click;
                 }
                 _button2 = value;
                 if (_button2 != null)
                 {
-                    _button2.Click += value2;
+                    _button2.Click += value_Click;
                 }
             }
         }
@@ -385,15 +385,15 @@ namespace Example3
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value2 = new EventHandler(button1_Click);
+                EventHandler value_Click = new EventHandler(button1_Click);
                 if (_button1 != null)
                 {
-                    _button1.Click -= value2;
+                    _button1.Click -= value_Click;
                 }
                 _button1 = value;
                 if (_button1 != null)
                 {
-                    _button1.Click += value2;
+                    _button1.Click += value_Click;
                 }
             }
         }
@@ -408,15 +408,15 @@ namespace Example3
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value2 = new EventHandler(textBox1_TextChanged);
+                EventHandler value_TextChanged = new EventHandler(textBox1_TextChanged);
                 if (_textBox1 != null)
                 {
-                    _textBox1.TextChanged -= value2;
+                    _textBox1.TextChanged -= value_TextChanged;
                 }
                 _textBox1 = value;
                 if (_textBox1 != null)
                 {
-                    _textBox1.TextChanged += value2;
+                    _textBox1.TextChanged += value_TextChanged;
                 }
             }
         }
@@ -447,15 +447,15 @@ namespace Example3
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler value2 = new EventHandler(listBox1_SelectedIndexChanged);
+                EventHandler value_SelectedIndexChanged = new EventHandler(listBox1_SelectedIndexChanged);
                 if (_listBox1 != null)
                 {
-                    _listBox1.SelectedIndexChanged -= value2;
+                    _listBox1.SelectedIndexChanged -= value_SelectedIndexChanged;
                 }
                 _listBox1 = value;
                 if (_listBox1 != null)
                 {
-                    _listBox1.SelectedIndexChanged += value2;
+                    _listBox1.SelectedIndexChanged += value_SelectedIndexChanged;
                 }
             }
         }
@@ -490,9 +490,9 @@ namespace Example3
 
         private void EmailTemplatesForm_Load(object sender, EventArgs e)
         {
-            foreach (AMEmailTemplate aMEmailTemplate in _EmailTemplates)
+            foreach (AMEmailTemplate emailTemplate in _EmailTemplates)
             {
-                listBox1.Items.Add(aMEmailTemplate.TemplateName);
+                listBox1.Items.Add(emailTemplate.TemplateName);
             }
             if (listBox1.Items.Count > 0)
             {
@@ -506,14 +506,14 @@ namespace Example3
         }
         private void ShowET()
         {
-            bool flag = listBox1.SelectedIndex > -1;
-            textBox1.Enabled = flag;
-            button2.Enabled = flag;
-            textBox2.Enabled = flag;
-            textBox3.Enabled = flag;
-            textBox4.Enabled = flag;
-            comboBox1.Enabled = flag;
-            if (flag)
+            bool bEnabled = listBox1.SelectedIndex > -1;
+            textBox1.Enabled = bEnabled;
+            button2.Enabled = bEnabled;
+            textBox2.Enabled = bEnabled;
+            textBox3.Enabled = bEnabled;
+            textBox4.Enabled = bEnabled;
+            comboBox1.Enabled = bEnabled;
+            if (bEnabled)
             {
                 _et = this._EmailTemplates[listBox1.SelectedIndex + 1];
                 textBox1.Text = _et.TemplateName;
