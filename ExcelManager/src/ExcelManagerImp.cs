@@ -99,12 +99,11 @@ namespace ExcelManager
             {
                 string ExeLocation = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
                 System.Reflection.Assembly objAssem = System.Reflection.Assembly.LoadFrom(ExeLocation + @"\ExcelManager.dll");
-                Type myType = typeof(ExcelFile);
 
                 // The setup, evidence and domain are built only once and reused by later calls.
                 if (setup == null)
                     setup = new System.AppDomainSetup();
-                setup.ApplicationBase = System.AppDomain.CurrentDomain.BaseDirectory.ToString();
+                setup.ApplicationBase = System.AppDomain.CurrentDomain.BaseDirectory;
                 if (evidence == null)
                     evidence = new System.Security.Policy.Evidence();
                 evidence.AddHost(new System.Security.Policy.Zone(System.Security.SecurityZone.MyComputer));
@@ -115,7 +114,7 @@ namespace ExcelManager
                 // previous handle.
                 if (handle == null)
                 {
-                    handle = hostedAppDomain.CreateInstance(objAssem.FullName, myType.FullName);
+                    handle = hostedAppDomain.CreateInstance(objAssem.FullName, typeof(ExcelFile).FullName);
                     lease = (System.Runtime.Remoting.Lifetime.ILease)handle.GetLifetimeService();
                     sponsor = new MyClientSponsor();
                     lease.Register(sponsor);
